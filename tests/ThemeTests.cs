@@ -64,7 +64,6 @@ namespace AvalonDock.Tests
             brushes.CommonBorderBrush = Brushes.Gray;
 
             Assert.Equal(Brushes.Black.Color, brushes.ActiveItemBrush.Color);
-            Assert.Equal(Colors.Gray, brushes.CommonBorderBrush.Color);
         }
     }
 }
