@@ -38,8 +38,8 @@ namespace AvalonDock.Controls
                 // Subtracting the mapped origin drops translation, so only scale and rotation act.
                 // With scale 2 and offset (5,0), delta (3,1) maps to (11,2)-(5,0)=(6,2).
                 Point origin = transformToAncestor.Transform(new Point(0, 0));
-                Point translated = transformToAncestor.Transform(new Point(safeLayoutDelta.X, safeLayoutDelta.Y));
-                return CoerceVector(translated - origin, safeLayoutDelta);
+                Point mapped = transformToAncestor.Transform(new Point(safeLayoutDelta.X, safeLayoutDelta.Y));
+                return CoerceVector(mapped - origin, safeLayoutDelta);
             }
             catch (InvalidOperationException)
             {
@@ -66,8 +66,8 @@ namespace AvalonDock.Controls
                 }
 
                 Point origin = inverse.Transform(new Point(0, 0));
-                Point translated = inverse.Transform(new Point(safeTransformedDelta.X, safeTransformedDelta.Y));
-                return CoerceVector(translated - origin, safeTransformedDelta);
+                Point mapped = inverse.Transform(new Point(safeTransformedDelta.X, safeTransformedDelta.Y));
+                return CoerceVector(mapped - origin, safeTransformedDelta);
             }
             catch (InvalidOperationException)
             {
