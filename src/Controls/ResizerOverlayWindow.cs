@@ -1,6 +1,4 @@
-using System.Diagnostics.CodeAnalysis;
 using System.Windows;
-using System.Windows.Interop;
 
 namespace AvalonDock.Controls
 {
