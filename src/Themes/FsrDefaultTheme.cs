@@ -30,7 +30,7 @@ namespace AvalonDock.Themes
 		public override Uri GetResourceUri()
 		{
 			// Relative pack URI into the AvalonDock assembly; the dictionary there is expected to
-			// read the brushes below.
+			// read the brushes set in the constructor.
 			return new Uri("/AvalonDock;component/Themes/FsrTheme.xaml", UriKind.Relative);
 		}
     }
